@@ -67,7 +67,8 @@ public class ScriptTests
 			Constants.ResetVariables();
 			controller.gameObject.SendMessage("OnTriggerEnter2D", Collider(Constants.TILE_GENERATOR_CHECK_TAG));
 			Assert.Equal(new[] { -1f, 0f, 1f }, spawners.Select(spawner => spawner.transform.position.x).OrderBy(x => x));
-			Assert.Equal(new[] { new Vector3(spawners[0].transform.position.x, 5, 1), new Vector3(spawners[1].transform.position.x, 5, 2), new Vector3(spawners[2].transform.position.x, 5, 3) }, spawners.Select(spawner => spawner.transform.position));
+			Assert.All(spawners, spawner => Assert.Equal(5, spawner.transform.position.y));
+			Assert.Equal(new[] { 1f, 2f, 3f }, spawners.Select(spawner => spawner.transform.position.z));
 			Assert.True(Constants.canGenerateBlack && Constants.canGenerateWhite && Constants.canGenerateWhiteNormal && Constants.canGenerateWhiteTwo);
 		}
 	}

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine's UnityEngine.Object: not the engine, only what the scripts call.
+// Stand-in for the Unity engine's UnityEngine.Object: not the engine, only what the scripts, the
+// example and the tests call.
 namespace UnityEngine
 {
 	public class Object
