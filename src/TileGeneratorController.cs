@@ -27,7 +27,7 @@ public class TileGeneratorController : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other)
 	{
 		// Only the detector tag triggers a reshuffle; any other collider entering is ignored.
-		if (other.gameObject.tag.Equals("TileGeneratorDetector"))
+		if (other.gameObject.tag.Equals(Constants.TILE_GENERATOR_CHECK_TAG))
 		{
 			ChangePosition();
 			// Flags are raised after the lanes are moved, so spawners reading them in their next
