@@ -32,7 +32,7 @@ public class BlackTileGenerator : MonoBehaviour
 	private void GenerateTile()
 	{
 		// The int overload excludes the max, so every prefab can be picked.
-		int randinum  = UnityEngine.Random.Range(0, tileObject.Length);
-		GameObject objectToGenerate = (GameObject)GameObject.Instantiate(tileObject[randinum],transform.position,Quaternion.identity);
+		int randomIndex  = UnityEngine.Random.Range(0, tileObject.Length);
+		GameObject objectToGenerate = (GameObject)GameObject.Instantiate(tileObject[randomIndex],transform.position,Quaternion.identity);
 	}
 }
