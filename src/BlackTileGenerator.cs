@@ -33,6 +33,6 @@ public class BlackTileGenerator : MonoBehaviour
 	{
 		// The int overload excludes the max, so every prefab can be picked.
 		int randomIndex  = UnityEngine.Random.Range(0, tileObject.Length);
-		GameObject objectToGenerate = (GameObject)GameObject.Instantiate(tileObject[randomIndex],transform.position,Quaternion.identity);
+		GameObject.Instantiate(tileObject[randomIndex],transform.position,Quaternion.identity);
 	}
 }

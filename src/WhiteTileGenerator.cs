@@ -29,6 +29,6 @@ public class WhiteTileGenerator : MonoBehaviour {
 
 	void GenerateTile()
 	{
-		GameObject test = Instantiate(tileObject, transform.position, Quaternion.identity) as GameObject;
+		Instantiate(tileObject, transform.position, Quaternion.identity);
 	}
 }
